@@ -21,6 +21,7 @@ GameObject cookieDisplay = new GameObject();
 cookieDisplay.AddComponent<Text>();
 scene.AddComponent<LuL>().CookieDisplay = cookieDisplay;
 
+Time.deltaTime = 0.02f;
 string button;
 while (Application.QuitCalled == false && (button = Console.ReadLine()) != null)
 {
@@ -28,7 +29,6 @@ while (Application.QuitCalled == false && (button = Console.ReadLine()) != null)
     {
         scene.SendMessage(button);
     }
-    Time.deltaTime = 0.02f;
     for (int frame = 0; frame < 50; frame++)
     {
         scene.SendMessage("Update");
