@@ -25,13 +25,13 @@ public class Clicks : MonoBehaviour
     /// </summary>
     private float TotalClicks;
 
-    private bool HasUpgrade;
+    private bool HasAutoClicker;
 
     private bool HasUnia;
 
-    private bool BoomHasBennVoted;
+    private bool HasBoom;
 
-    private bool BrokenUpgrade;
+    private bool HasBroken;
 
     public void AddClicks()
     {
@@ -41,14 +41,14 @@ public class Clicks : MonoBehaviour
     }
     public void AutoClickUpgrade() // Autoclicker
     {
-        if (HasUpgrade == false)
+        if (HasAutoClicker == false)
         {
             if (TotalClicks >= MinimumClicksToUnlock)
             {
                 // Cost is subtracted only when affordable and only once, since the flag blocks
                 // repeat purchases.
                 TotalClicks -= MinimumClicksToUnlock;
-                HasUpgrade = true;
+                HasAutoClicker = true;
             }
         }
     }
@@ -56,7 +56,7 @@ public class Clicks : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        if (HasUpgrade == true)
+        if (HasAutoClicker == true)
         {
             // Rate times deltaTime gives per-second income regardless of frame rate, e.g. 5 per
             // second at 0.02s per frame adds 0.1.
@@ -72,7 +72,7 @@ public class Clicks : MonoBehaviour
             ClicksTotalText.text = TotalClicks.ToString("0");
         }
 
-        if (BoomHasBennVoted == true)
+        if (HasBoom == true)
         {
             TotalClicks = TotalClicks + clicksForBoom * Time.deltaTime;
 
@@ -80,7 +80,7 @@ public class Clicks : MonoBehaviour
         }
 
 
-        if (BrokenUpgrade == true)
+        if (HasBroken == true)
         {
             TotalClicks = TotalClicks + BrokenClicks * Time.deltaTime;
 
@@ -102,12 +102,12 @@ public class Clicks : MonoBehaviour
 
     public void Boom()
     {
-        if (BoomHasBennVoted == false)
+        if (HasBoom == false)
         {
             if (TotalClicks >= MinimuForBom)
             {
                 TotalClicks -= MinimuForBom;
-                BoomHasBennVoted = true;
+                HasBoom = true;
             }
 
         }
@@ -116,12 +116,12 @@ public class Clicks : MonoBehaviour
 
     public void Broken()
     {
-        if (BrokenUpgrade == false)
+        if (HasBroken == false)
         {
             if (TotalClicks >= MinimumforBroken)
             {
                 TotalClicks -= MinimumforBroken;
-                BrokenUpgrade = true;
+                HasBroken = true;
             }
 
         }
